@@ -17,6 +17,7 @@ namespace CharaEdit40
 			// sizeData must be set before the form is shown, since the size box and the address
 			// clamps both read it.
 			this.tbSize.Text = sizeData.ToString();
+			numUDTopAddress_ValueChanged(this, EventArgs.Empty);
 			this.FormBorderStyle = FormBorderStyle.FixedSingle;
 			this.Size = new System.Drawing.Size(413, 221);
 			this.MaximumSize = this.Size;
@@ -32,9 +33,9 @@ namespace CharaEdit40
 
 		private void numUDTopAddress_ValueChanged(object sender, EventArgs e)
 		{
-			// Top plus size may not pass 0xFFFF, so the top is clamped to 65536 - size; with a
-			// size of 0x800 the highest top is 0xF800, ending at 0xFFFF.
-			if (this.numUDTopAddress.Value + this.sizeData > 65535)
+			// The end, top plus size minus one, may not pass 0xFFFF, so the top is clamped to
+			// 65536 - size; with a size of 0x800 the highest top is 0xF800, ending at 0xFFFF.
+			if (this.numUDTopAddress.Value + this.sizeData > 65536)
 			{
 				this.numUDTopAddress.Value = 65536 - this.sizeData;
 			}
@@ -67,15 +68,15 @@ namespace CharaEdit40
 			switch (this.cbOutputFormat.SelectedIndex)
 			{
 				case 2:
-					System.IO.Path.ChangeExtension(this.lbPath.Text, "t88");
+					this.lbPath.Text = System.IO.Path.ChangeExtension(this.lbPath.Text, "t88");
 					break;
 
 				case 3:
-					System.IO.Path.ChangeExtension(this.lbPath.Text, "cmt");
+					this.lbPath.Text = System.IO.Path.ChangeExtension(this.lbPath.Text, "cmt");
 					break;
 
 				default:
-					System.IO.Path.ChangeExtension(this.lbPath.Text, "bin");
+					this.lbPath.Text = System.IO.Path.ChangeExtension(this.lbPath.Text, "bin");
 					break;
 			}
 		}

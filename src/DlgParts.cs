@@ -6,7 +6,7 @@ using System.Resources;
 using CharaEdit40.Properties;
 using System.Collections.Generic;
 using System.Linq;
-using static Define;
+using static CharaEdit40.Define;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 
@@ -279,9 +279,11 @@ namespace CharaEdit40
 			switch (e.Button)
 			{
 				case MouseButtons.Left:
-					// A click outside the table passes -100 on as chr.code.
 					int code = GetCharaCode(PointToClient(Cursor.Position));
-					chr.code = code;
+					if (code >= 0)
+					{
+						chr.code = code;
+					}
 					EndDlg();
 					break;
 			}
