@@ -70,6 +70,7 @@ namespace CharaEdit40
 			this.imageListLayer = new System.Windows.Forms.ImageList(this.components);
 			this.panelCanvas = new System.Windows.Forms.Panel();
 			this.pbCanvas = new System.Windows.Forms.PictureBox();
+			this.tbText = new System.Windows.Forms.TextBox();
 			this.menuStrip.SuspendLayout();
 			this.toolStrip.SuspendLayout();
 			this.panelSide.SuspendLayout();
@@ -334,7 +335,7 @@ namespace CharaEdit40
 			this.pbIcons.Name = "pbIcons";
 			this.pbIcons.TabIndex = 4;
 			this.pbIcons.Paint += new System.Windows.Forms.PaintEventHandler(this.pbIcons_Paint);
-			this.pbIcons.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pbIcons_MouseClick);
+			this.pbIcons.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pbIcons_MouseDown);
 			// 
 			// labelLayer
 			// 
@@ -414,11 +415,20 @@ namespace CharaEdit40
 			this.pbCanvas.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pbCanvas_MouseMove);
 			this.pbCanvas.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pbCanvas_MouseUp);
 			// 
+			// tbText
+			// 
+			this.tbText.Location = new System.Drawing.Point(-100000, -100000);
+			this.tbText.Name = "tbText";
+			this.tbText.Size = new System.Drawing.Size(100, 19);
+			this.tbText.TabIndex = 4;
+			this.tbText.TabStop = false;
+			// 
 			// MainForm
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(944, 589);
+			this.Controls.Add(this.tbText);
 			this.Controls.Add(this.panelCanvas);
 			this.Controls.Add(this.panelSide);
 			this.Controls.Add(this.toolStrip);
@@ -487,5 +497,6 @@ namespace CharaEdit40
 		private System.Windows.Forms.ImageList imageListLayer;
 		private System.Windows.Forms.Panel panelCanvas;
 		private System.Windows.Forms.PictureBox pbCanvas;
+		private System.Windows.Forms.TextBox tbText;
 	}
 }

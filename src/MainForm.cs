@@ -357,6 +357,7 @@ namespace CharaEdit40
 		{
 			using (DlgParts dlg = new DlgParts(front ? chrFront : chrBack, Cursor.Position, front))
 			{
+				dlg.StartPosition = FormStartPosition.Manual;   // Load で指定した位置に出す
 				dlg.ShowDialog(this);
 			}
 		}
@@ -374,7 +375,7 @@ namespace CharaEdit40
 		//--------------------------------------------------------------
 		// 色と属性の選択
 		//--------------------------------------------------------------
-		private void pbIcons_MouseClick(object sender, MouseEventArgs e)
+		private void pbIcons_MouseDown(object sender, MouseEventArgs e)
 		{
 			int i = e.X / SELICON_WIDTH;
 			if (i < 8)
@@ -481,7 +482,7 @@ namespace CharaEdit40
 					{
 						posCursor = pos;
 					}
-					ActiveControl = null;
+					tbText.Focus();     // 画面外のテキストボックスで入力を受ける
 					break;
 			}
 			pbCanvas.Invalidate();
@@ -515,6 +516,7 @@ namespace CharaEdit40
 			switch (cmd)
 			{
 				case Cmd.PenOn:
+					DrawPen(GetCellPos(e.Location));
 					cmd = Cmd.Pen;
 					UpdateLayerList();
 					break;
@@ -637,7 +639,7 @@ namespace CharaEdit40
 		//--------------------------------------------------------------
 		private void MainForm_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (cmd != Cmd.Text || ActiveControl != null || e.KeyChar < ' ' || e.KeyChar > 0xFF)
+			if (cmd != Cmd.Text || !tbText.Focused || e.KeyChar < ' ' || e.KeyChar > 0xFF)
 			{
 				return;
 			}

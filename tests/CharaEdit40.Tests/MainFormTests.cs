@@ -26,12 +26,12 @@ public class MainFormTests
 	internal static void Drag(MainForm f, MouseButtons b, params Point[] cells)
 	{
 		int size = Define.CHIP_SIZE * f.zoom;
-		for (int i = 0; i < cells.Length; i++)
+		for (int i = 0; i <= cells.Length; i++)
 		{
-			MouseEventArgs e = new MouseEventArgs(b, 1, cells[i].X * size + 1, cells[i].Y * size + 1, 0);
-			Call(f, i == 0 ? "pbCanvas_MouseDown" : "pbCanvas_MouseMove", null, e);
+			Point p = cells[Math.Min(i, cells.Length - 1)];
+			MouseEventArgs e = new MouseEventArgs(b, 1, p.X * size + 1, p.Y * size + 1, 0);
+			Call(f, i == 0 ? "pbCanvas_MouseDown" : i < cells.Length ? "pbCanvas_MouseMove" : "pbCanvas_MouseUp", null, e);
 		}
-		Call(f, "pbCanvas_MouseUp", null, new MouseEventArgs(b, 1, 0, 0, 0));
 	}
 
 	internal static void Click(object f, string handler, string button)
@@ -41,7 +41,7 @@ public class MainFormTests
 
 	static void Icon(MainForm f, int i)
 	{
-		Call(f, "pbIcons_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, i * Define.SELICON_WIDTH + 5, 5, 0));
+		Call(f, "pbIcons_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, i * Define.SELICON_WIDTH + 5, 5, 0));
 	}
 
 	static Color Pixel(Layer ly, int cx, int cy, int x, int y)
@@ -167,6 +167,7 @@ public class MainFormTests
 	public void TextIsTypedAtCursorAndWraps()
 	{
 		MainForm f = new MainForm();
+		f.Show();
 		f.SetSelectChara(new Chara('A', Define.ExColor.Yellow, Define.ATB_REVERSE));
 		Click(f, "btnCmd_Click", "btnText");
 		Drag(f, MouseButtons.Left, new Point(39, 2));
