@@ -49,7 +49,7 @@ public class MainFormTests
 		return ((Bitmap)ly.image).GetPixel(cx * Define.CHIP_SIZE + x, cy * Define.CHIP_SIZE + y);
 	}
 
-	static Bitmap Canvas(MainForm f)
+	internal static Bitmap Canvas(MainForm f)
 	{
 		Bitmap bmp = new Bitmap(f.szCanvas.Width * 8 * f.zoom, f.szCanvas.Height * 8 * f.zoom);
 		using (Graphics g = Graphics.FromImage(bmp))
