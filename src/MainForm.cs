@@ -123,12 +123,13 @@ namespace CharaEdit40
 			using (Bitmap bmp = new Bitmap(CHIP_SIZE, CHIP_SIZE))
 			using (Graphics gc = Graphics.FromImage(bmp))
 			using (SolidBrush br = new SolidBrush(GetColor(chr.color)))
+			using (ImageAttributes ia = GetImageAtribute(clr))
 			{
 				if (rev)
 				{
 					gc.FillRectangle(br, 0, 0, CHIP_SIZE, CHIP_SIZE);
 				}
-				gc.DrawImage(font80, new Rectangle(0, 0, CHIP_SIZE, CHIP_SIZE), (chr.code % 16) * CHIP_SIZE, (chr.code / 16) * CHIP_SIZE, CHIP_SIZE, CHIP_SIZE, GraphicsUnit.Pixel, GetImageAtribute(clr));
+				gc.DrawImage(font80, new Rectangle(0, 0, CHIP_SIZE, CHIP_SIZE), (chr.code % 16) * CHIP_SIZE, (chr.code / 16) * CHIP_SIZE, CHIP_SIZE, CHIP_SIZE, GraphicsUnit.Pixel, ia);
 				br.Color = GetColor(clr);
 				if ((chr.atrb & ATB_OVERLINE) != 0)
 				{
@@ -240,7 +241,7 @@ namespace CharaEdit40
 		private void UpdateAll()
 		{
 			Text = "CharaEdit40 - " + (filename == string.Empty ? "無題" : Path.GetFileName(filename));
-			if (!new Rectangle(Point.Empty, szCanvas).Contains(posCursor))
+			if (!InCanvas(posCursor))
 			{
 				posCursor = Point.Empty;
 			}
