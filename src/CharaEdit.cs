@@ -112,13 +112,23 @@ namespace CharaEdit40
 		public Image thumbnail = null;              // 文字列を画像化したもの
 
 		/// <summary>
-		/// On loading data saved without these fields, the initializers do not run, so isShow is
-		/// false and label is null.
+		/// Data saved without these fields gets the defaults from OnDeserializing, since the
+		/// initializers do not run on loading.
 		/// </summary>
 		[OptionalField()]
 		public bool isShow = true;					// 表層の状態
 		[OptionalField()]
 		public string label = string.Empty;			// ラベル文字列
+
+		//--------------------------------------------------------------
+		// 読み込み前の既定値
+		//--------------------------------------------------------------
+		[OnDeserializing()]
+		private void OnDeserializing(StreamingContext context)
+		{
+			isShow = true;
+			label = string.Empty;
+		}
 
 		public Layer()
 		{

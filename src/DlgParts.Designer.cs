@@ -17,6 +17,10 @@ namespace CharaEdit40
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				timerCursor.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

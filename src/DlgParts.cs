@@ -169,6 +169,7 @@ namespace CharaEdit40
 			numColor = (numColor % 7) + 1;
 			pen = new Pen(MainForm.GetColor((ExColor)numColor), 2);
 
+			penCursor.Dispose();
 			penCursor = pen;
 			Invalidate();
 		}
@@ -302,14 +303,17 @@ namespace CharaEdit40
 			{
 				char c = textBox.Text[0];
 				// Typing the character that is already selected confirms it; any other character
-				// only moves the selection there.
+				// in the 0..255 table only moves the selection there.
 				if (chr.code == c)
 				{
 					EndDlg();
 				}
 				else
 				{
-					chr.code = (char)c;
+					if (c < 256)
+					{
+						chr.code = (char)c;
+					}
 					textBox.Text = "";
 					Invalidate();
 				}

@@ -85,10 +85,10 @@ namespace CharaEdit40
         static void write_filename(string filename)
         {
             // The name is cut or padded with spaces to six characters after a "$$$" prefix, nine
-            // characters in all to match the length passed to write_data_tag(9).
+            // characters in all, written one byte each (non-ASCII as '?') to match write_data_tag(9).
             string fname = "$$$" + (filename + "      ").Remove(6);
             write_data_tag(9);
-            _bw.Write(fname.ToCharArray());
+            _bw.Write(System.Text.Encoding.ASCII.GetBytes(fname));
         }
 
         static void write_data(int start, byte[] datas)

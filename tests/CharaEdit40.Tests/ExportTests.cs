@@ -89,6 +89,7 @@ public class ExportTests
 		}
 		Assert.Equal(tag + 16 + 316, p);
 		Assert.Equal(new byte[] { 0, 0, 0, 0 }, t88.Skip(t88.Length - 4));
+		Assert.Equal(t88.Length, new M88t88(data, 0x8123, "画面").GetBinary().Length);
 	}
 
 	[Fact]

@@ -85,12 +85,14 @@ public class MainFormTests
 		Call(dlg, "DlgParts_KeyUp", null, new KeyEventArgs(Keys.Return));
 		Assert.Equal('B' + 16, f.chrFront.code);
 		Assert.Equal(Define.ExColor.Red, f.chrFront.color);
+		Assert.False(Field<Timer>(dlg, "timerCursor").Enabled);
 
 		dlg = new DlgParts(f.chrBack, new Point(300, 300), false);
 		dlg.Show();
 		TextBox tb = Field<TextBox>(dlg, "textBox");
 		tb.Text = "x";
 		Assert.Equal(0, f.chrBack.code);
+		tb.Text = "あ";
 		tb.Text = "x";
 		Assert.Equal('x', f.chrBack.code);
 	}
