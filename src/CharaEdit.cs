@@ -89,11 +89,11 @@ namespace CharaEdit40
 		/// <summary>
 		/// Defaults give a transparent cell, while new layers fill their cells with White instead.
 		/// </summary>
-		public Chara(int cd = 0, Define.ExColor clr = Define.ExColor.Transparent, int exa = 0)
+		public Chara(int cd = 0, Define.ExColor clr = Define.ExColor.Transparent, int atr = 0)
 		{
 			code = cd;
 			color = clr;
-			atrb = exa;
+			atrb = atr;
 		}
 
 		public Chara(Chara src) : this(src.code, src.color, src.atrb)
@@ -148,8 +148,8 @@ namespace CharaEdit40
 		public Layer(int w, int h)
 		{
 			chrTable = new Chara[w, h];
-			Size szThumg = MainForm.form.GetThumbSize();
-			thumbnail = new Bitmap(szThumg.Width, szThumg.Height);
+			Size szThumb = MainForm.form.GetThumbSize();
+			thumbnail = new Bitmap(szThumb.Width, szThumb.Height);
 			image = new Bitmap(w * Define.CHIP_SIZE, h * Define.CHIP_SIZE);
 			Chara work = new Chara(0, Define.ExColor.White);
 			for (int y = 0; y < h; y++)

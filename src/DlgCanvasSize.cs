@@ -76,8 +76,8 @@ namespace CharaEdit40
 					}
 					else
 					{
-						float fRatioWidth = ((float)sizeCanvas.Width / (float)sizeCanvas.Height);
-						numUpDnWidth.Value = (decimal)((int)(fRatioWidth * (int)numUpDnHeight.Value));
+						float fRatioHeight = ((float)sizeCanvas.Width / (float)sizeCanvas.Height);
+						numUpDnWidth.Value = (decimal)((int)(fRatioHeight * (int)numUpDnHeight.Value));
 					}
 				}
 				catch	// 例外は無視して計算

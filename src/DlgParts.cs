@@ -29,7 +29,7 @@ namespace CharaEdit40
 		private Chara chr;
 		private Point pos;
 		private bool front = false;
-		private bool reEdnterTextBox = false;
+		private bool reEnterTextBox = false;
 		private int numColor = 7;
 		private Pen penCursor = new Pen(Color.Red, 2);
 		private Timer timerCursor = new System.Windows.Forms.Timer();
@@ -251,7 +251,7 @@ namespace CharaEdit40
 			MainForm.FillTransparent(e.Graphics, destRect);
 			//  文字表全体を現在の色で描画
 			destRect = new Rectangle(charaBaseX, charaBaseY, charaSize * 16, charaSize * 16);
-			ImageAttributes imgAttr = MainForm.GetImageAtribute(chr.color);
+			ImageAttributes imgAttr = MainForm.GetImageAttribute(chr.color);
 			e.Graphics.DrawImage(
 				pc80chara,
 				destRect,
@@ -294,11 +294,11 @@ namespace CharaEdit40
 		{
 			// Clearing the text below fires TextChanged again; this flag makes that nested call
 			// return at once.
-			if (reEdnterTextBox)
+			if (reEnterTextBox)
 			{
 				return;
 			}
-			reEdnterTextBox = true;
+			reEnterTextBox = true;
 			if (textBox.Text.Length > 0)
 			{
 				char c = textBox.Text[0];
@@ -318,7 +318,7 @@ namespace CharaEdit40
 					Invalidate();
 				}
 			}
-			reEdnterTextBox = false;
+			reEnterTextBox = false;
 		}
 
 		//  ダイアログを閉じる処理

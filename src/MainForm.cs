@@ -78,7 +78,7 @@ namespace CharaEdit40
 		//--------------------------------------------------------------
 		// フォントの白をその色にする
 		//--------------------------------------------------------------
-		public static ImageAttributes GetImageAtribute(ExColor c)
+		public static ImageAttributes GetImageAttribute(ExColor c)
 		{
 			Color clr = GetColor(c);
 			ColorMatrix cm = new ColorMatrix(new float[][]
@@ -123,7 +123,7 @@ namespace CharaEdit40
 			using (Bitmap bmp = new Bitmap(CHIP_SIZE, CHIP_SIZE))
 			using (Graphics gc = Graphics.FromImage(bmp))
 			using (SolidBrush br = new SolidBrush(GetColor(chr.color)))
-			using (ImageAttributes ia = GetImageAtribute(clr))
+			using (ImageAttributes ia = GetImageAttribute(clr))
 			{
 				if (rev)
 				{
