@@ -30,11 +30,11 @@ namespace CharaEdit40
 			MinimumSize = Size;
 
 			// 現在のサイズを表示
-			numUpDnWidth.Text = tbNowWidth.Text = sizeCanvas.Width. ToString();
+			numUpDnWidth.Text = tbNowWidth.Text = sizeCanvas.Width.ToString();
 			numUpDnHeight.Text = tbNowHeight.Text = sizeCanvas.Height.ToString();
 
 			// ファイルサイズ表示
-			int now = (int)(sizeCanvas.Width * sizeCanvas.Height * 2);
+			int now = sizeCanvas.Width * sizeCanvas.Height * 2;
 			string nowfile = now >= 1024 ? (now / 1024.0f).ToString("######.#") + "KB" : now.ToString("######") + "B";
 			grpNow.Text = "現在のファイルサイズ: " + nowfile;
 
@@ -71,13 +71,13 @@ namespace CharaEdit40
 						// The ratio comes from the original canvas, not the current boxes, so
 						// repeated edits do not drift. For 40x25, width 50 gives 0.625*50 = 31.25,
 						// which truncates to 31.
-						float fRatioWidth = ((float)sizeCanvas.Height / (float)sizeCanvas.Width);
-						numUpDnHeight.Value = (decimal)((int)(fRatioWidth * (int)numUpDnWidth.Value));
+						float fRatioWidth = (float)sizeCanvas.Height / sizeCanvas.Width;
+						numUpDnHeight.Value = (int)(fRatioWidth * (int)numUpDnWidth.Value);
 					}
 					else
 					{
-						float fRatioHeight = ((float)sizeCanvas.Width / (float)sizeCanvas.Height);
-						numUpDnWidth.Value = (decimal)((int)(fRatioHeight * (int)numUpDnHeight.Value));
+						float fRatioHeight = (float)sizeCanvas.Width / sizeCanvas.Height;
+						numUpDnWidth.Value = (int)(fRatioHeight * (int)numUpDnHeight.Value);
 					}
 				}
 				catch	// 例外は無視して計算
@@ -86,7 +86,7 @@ namespace CharaEdit40
 			}
 
 			// ファイルサイズ表示
-			int now = (int)((int)numUpDnWidth.Value * (int)numUpDnHeight.Value * 2);
+			int now = (int)numUpDnWidth.Value * (int)numUpDnHeight.Value * 2;
 			string nowfile = now >= 1024 ? (now / 1024.0f).ToString("######.#") + "KB" : now.ToString("######") + "B";
 			grpNew.Text = "変更後のファイルサイズ: " + nowfile;
 			bNumeric = false;

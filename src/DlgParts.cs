@@ -162,15 +162,11 @@ namespace CharaEdit40
 		//  タイマー動作
 		private void OnTickCursor(object sender, EventArgs e)
 		{
-			Pen pen;
-
 			// Steps numColor through 1..7 and back to 1, so the cursor colour changes every 50 ms
 			// tick.
 			numColor = (numColor % 7) + 1;
-			pen = new Pen(MainForm.GetColor((ExColor)numColor), 2);
-
 			penCursor.Dispose();
-			penCursor = pen;
+			penCursor = new Pen(MainForm.GetColor((ExColor)numColor), 2);
 			Invalidate();
 		}
 
@@ -312,7 +308,7 @@ namespace CharaEdit40
 				{
 					if (c < 256)
 					{
-						chr.code = (char)c;
+						chr.code = c;
 					}
 					textBox.Text = "";
 					Invalidate();

@@ -28,7 +28,7 @@ namespace CharaEdit40
                 write_mark(3966);
                 write_space(9252);
 
-                write_tag(00, 0);
+                write_tag(0, 0);
                 _datas = ms.ToArray();
             }
         }
