@@ -142,8 +142,8 @@ namespace CharaEdit40
 		}
 
 		/// <summary>
-		/// The table is indexed [x, y], so GetLength(0) is the width. MainForm.form must already
-		/// exist, since the thumbnail size is read from it.
+		/// The table is indexed [x, y], so dimension ELEMENT_WIDTH is the width. MainForm.form must
+		/// already exist, since the thumbnail size is read from it.
 		/// </summary>
 		public Layer(int w, int h)
 		{
@@ -164,13 +164,13 @@ namespace CharaEdit40
 		//--------------------------------------------------------------
 		// コピーコンストラクタ
 		//--------------------------------------------------------------
-		public Layer(Layer src) : this(src.chrTable.GetLength(0), src.chrTable.GetLength(1))
+		public Layer(Layer src) : this(src.chrTable.GetLength(Define.ELEMENT_WIDTH), src.chrTable.GetLength(Define.ELEMENT_HEIGHT))
 		{
 			this.isShow = src.isShow;
 			this.label = src.label;
-			for (int y = 0; y < src.chrTable.GetLength(1); y++)
+			for (int y = 0; y < src.chrTable.GetLength(Define.ELEMENT_HEIGHT); y++)
 			{
-				for (int x = 0; x < src.chrTable.GetLength(0); x++)
+				for (int x = 0; x < src.chrTable.GetLength(Define.ELEMENT_WIDTH); x++)
 				{
 					chrTable[x, y] = new Chara(src.chrTable[x, y]);
 				}

@@ -78,12 +78,12 @@ namespace CharaEdit40
 			// textBox_TextChanged.
 			textBox.Location = new Point(-100000, -100000);
 			textBox.Focus();
-			ClientSize = new Size((charaBaseX * 2) + (16 * 16), (charaBaseY * 2) + (16 * 16) + 22);
-            labelHelp.Location = new Point(charaBaseX, (charaBaseY * 2) + (16 * 16) + 2);
+			ClientSize = new Size((charaBaseX * 2) + (charaSize * 16), (charaBaseY * 2) + (charaSize * 16) + 22);
+            labelHelp.Location = new Point(charaBaseX, (charaBaseY * 2) + (charaSize * 16) + 2);
             // Moves the window so the cell of the current code lies under the given point; for
             // code 0x21 that is 16 + 8 pixels left and 32 + 8 up.
-            pos.X -= ((chr.code % 16) * 16) + charaBaseX;
-			pos.Y -= ((chr.code / 16) * 16) + charaBaseY;
+            pos.X -= ((chr.code % 16) * charaSize) + charaBaseX;
+			pos.Y -= ((chr.code / 16) * charaSize) + charaBaseY;
 			Location = pos;
 			timerCursor.Tick += new EventHandler(OnTickCursor);
 			timerCursor.Interval = 50;
@@ -199,10 +199,10 @@ namespace CharaEdit40
 		{
 			Rectangle rect = new Rectangle();
 			// For code 35: x = 3 * 16 + 8 = 56, y = 2 * 16 + 8 = 40.
-			rect.X = (code % 16 * 16) + charaBaseX;
-			rect.Y = (code / 16 * 16) + charaBaseY;
-			rect.Width = 16;
-			rect.Height = 16;
+			rect.X = (code % 16 * charaSize) + charaBaseX;
+			rect.Y = (code / 16 * charaSize) + charaBaseY;
+			rect.Width = charaSize;
+			rect.Height = charaSize;
 			return rect;
 		}
 

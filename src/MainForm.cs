@@ -168,9 +168,9 @@ namespace CharaEdit40
 		{
 			using (Graphics g = Graphics.FromImage(ly.image))
 			{
-				for (int y = 0; y < ly.chrTable.GetLength(1); y++)
+				for (int y = 0; y < ly.chrTable.GetLength(ELEMENT_HEIGHT); y++)
 				{
-					for (int x = 0; x < ly.chrTable.GetLength(0); x++)
+					for (int x = 0; x < ly.chrTable.GetLength(ELEMENT_WIDTH); x++)
 					{
 						DrawCell(g, ly, x, y);
 					}
@@ -593,9 +593,9 @@ namespace CharaEdit40
 		private void PasteBlock(Block blk, Point pos)
 		{
 			Layer ly = lsCharas[editLayer];
-			for (int y = 0; y < blk.chrTable.GetLength(1); y++)
+			for (int y = 0; y < blk.chrTable.GetLength(ELEMENT_HEIGHT); y++)
 			{
-				for (int x = 0; x < blk.chrTable.GetLength(0); x++)
+				for (int x = 0; x < blk.chrTable.GetLength(ELEMENT_WIDTH); x++)
 				{
 					if (InCanvas(new Point(pos.X + x, pos.Y + y)))
 					{
@@ -731,7 +731,7 @@ namespace CharaEdit40
 				editLayer = ud.editLayer;
 				filename = ud.filename;
 				posCursor = ud.posCursor;
-				szCanvas = new Size(lsCharas[0].chrTable.GetLength(0), lsCharas[0].chrTable.GetLength(1));
+				szCanvas = new Size(lsCharas[0].chrTable.GetLength(ELEMENT_WIDTH), lsCharas[0].chrTable.GetLength(ELEMENT_HEIGHT));
 				UpdateAll();
 			}
 		}
@@ -747,9 +747,9 @@ namespace CharaEdit40
 				Layer ly = new Layer(szCanvas);
 				ly.isShow = old.isShow;
 				ly.label = old.label;
-				for (int y = 0; y < Math.Min(szCanvas.Height, old.chrTable.GetLength(1)); y++)
+				for (int y = 0; y < Math.Min(szCanvas.Height, old.chrTable.GetLength(ELEMENT_HEIGHT)); y++)
 				{
-					for (int x = 0; x < Math.Min(szCanvas.Width, old.chrTable.GetLength(0)); x++)
+					for (int x = 0; x < Math.Min(szCanvas.Width, old.chrTable.GetLength(ELEMENT_WIDTH)); x++)
 					{
 						ly.chrTable[x, y] = old.chrTable[x, y];
 					}
@@ -804,7 +804,7 @@ namespace CharaEdit40
 				data = (SaveData)new BinaryFormatter().Deserialize(fs);
 			}
 			PushUndo();
-			szCanvas = new Size(data.lsCharas[0].chrTable.GetLength(0), data.lsCharas[0].chrTable.GetLength(1));
+			szCanvas = new Size(data.lsCharas[0].chrTable.GetLength(ELEMENT_WIDTH), data.lsCharas[0].chrTable.GetLength(ELEMENT_HEIGHT));
 			lsCharas = RemakeLayers(data.lsCharas);
 			editLayer = data.editLayer;
 			filename = path;
