@@ -51,7 +51,7 @@ public class MainFormTests
 
 	internal static Bitmap Canvas(MainForm f)
 	{
-		Bitmap bmp = new Bitmap(f.szCanvas.Width * 8 * f.zoom, f.szCanvas.Height * 8 * f.zoom);
+		Bitmap bmp = new Bitmap(f.szCanvas.Width * Define.CHIP_SIZE * f.zoom, f.szCanvas.Height * Define.CHIP_SIZE * f.zoom);
 		using (Graphics g = Graphics.FromImage(bmp))
 		{
 			Call(f, "pbCanvas_Paint", null, new PaintEventArgs(g, new Rectangle(Point.Empty, bmp.Size)));
